@@ -171,10 +171,48 @@ namespace Microsoft.Maps {
         public bool Visible;
         public int ZIndex;
     }
+
+    [Imported]
+    [ScriptName("EntityCollection")]
+    public class MapEntityCollection { }
+
+    [Imported]
+    [ScriptName("Infobox")]
+    public class MapInfobox { }
+
+    [Imported]
+    [ScriptName("Layer")]
+    public class MapLayer { }
+
+    [Imported]
+    [ScriptName("LocationRect")]
+    public class MapLocationRect { }
+
+    [Imported]
+    [ScriptName("Map")]
+    public class Map { }
+
+    [Imported]
+    [ScriptName("Point")]
+    public class MapPoint { }
+
+    [Imported]
+    [ScriptName("Pushpin")]
+    public class MapPushpin { }
+
+    [Imported]
+    [IgnoreNamespace]
+    [ScriptName("Object")]
+    public class MapColorGradient { }
 }
 namespace Microsoft.Maps.Search {
     using System;
     using System.Runtime.CompilerServices;
+
+    [Imported]
+    [IgnoreNamespace]
+    [ScriptName("Object")]
+    public class Address { }
 
     [Imported][IgnoreNamespace]
     public class PlaceResult {

@@ -1,4 +1,5 @@
 namespace Microsoft.Maps {
+    using System;
     using System.Runtime.CompilerServices;
 
     [Imported]
