@@ -97,7 +97,7 @@ namespace Microsoft.Maps {
         public static bool AreEqual(MapLocation location1, MapLocation location2) { return false; }
         public MapLocation Clone() { return null; }
         public static double NormalizeLongitude(double longitude) { return 0; }
-        public static MapLocation ParseLatLon(string str) { return null; }
+        public static MapLocation ParseLatLong(string str) { return null; }
     }
 
     /// <summary>
@@ -239,6 +239,7 @@ namespace Microsoft.Maps.Search {
         /// Gets the original options back, so UserData is reachable on failure too.
         /// </summary>
         public Action<GeocodeRequestOptions> ErrorCallback;
+        [ScriptName("count")]
         public int Number;
         public bool IncludeCountryIso2;
         public bool IncludeNeighborhood;

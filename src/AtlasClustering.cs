@@ -18,6 +18,7 @@ namespace Microsoft.Maps {
     /// Not Imported: the compiler treats this as a script type of its own.
     /// </summary>
     public class ClusterPushpin {
+        [ScriptName("containedPushpins")]
         public MapPushpin[] ContainsPushpins;
         /// <summary>
         /// Both fields can name the same script array; the list form only changes the C# view of

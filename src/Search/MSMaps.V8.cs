@@ -9,7 +9,7 @@ namespace Microsoft.Maps.Search {
     public class ReverseGeocodeRequestOptions {
         public ReverseGeocodeRequestOptions() { }
 
-        public Action<GeocodeResult, object> Callback;
+        public Action<PlaceResult, object> Callback;
 
         public Action<GeocodeRequestOptions> ErrorCallback;
 
@@ -83,10 +83,9 @@ namespace Microsoft.Maps {
         Grayscale = 3,
         Mercator = 4,
         /// <summary>
-        /// The member name is used exactly as written, so renaming it would change the name that
-        /// reaches the script.
+        /// The member name, its first letter lower-cased, is the name that reaches the script.
         /// </summary>
-        OrdanceSurvey = 5,
+        OrdnanceSurvey = 5,
         Road = 6,
         Streetside = 7
     }
