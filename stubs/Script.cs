@@ -17,7 +17,7 @@ namespace Stubs {
 
         private static string Write(Expression expression) {
             switch (expression) {
-                case UnaryExpression unary when unary.NodeType == ExpressionType.Convert || unary.NodeType == ExpressionType.Quote:
+                case UnaryExpression unary when unary.NodeType == ExpressionType.Convert:
                     return Write(unary.Operand);
                 case ConstantExpression constant:
                     return Value(constant.Value);
