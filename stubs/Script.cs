@@ -71,18 +71,21 @@ namespace Stubs {
             }
         }
 
+        private static string ScriptName(MemberInfo member) {
+            return member.GetCustomAttribute<ScriptNameAttribute>(false)?.Name;
+        }
+
         private static string TypeName(Type type) {
-            var name = type.GetCustomAttribute<ScriptNameAttribute>(false)?.Name ?? type.Name;
+            var name = ScriptName(type) ?? type.Name;
             return type.IsDefined(typeof(IgnoreNamespaceAttribute), false) ? name : type.Namespace + "." + name;
         }
 
         private static string MemberName(MemberInfo member) {
-            var name = member.GetCustomAttribute<ScriptNameAttribute>(false)?.Name;
-            return name ?? char.ToLowerInvariant(member.Name[0]) + member.Name.Substring(1);
+            return ScriptName(member) ?? char.ToLowerInvariant(member.Name[0]) + member.Name.Substring(1);
         }
 
         private static bool IsObject(Type type) {
-            return type.GetCustomAttribute<ScriptNameAttribute>(false)?.Name == "Object";
+            return ScriptName(type) == "Object";
         }
     }
 }
