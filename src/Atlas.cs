@@ -84,7 +84,6 @@ namespace Microsoft.Maps {
     }
 
     [Imported]
-    [IgnoreNamespace]
     [ScriptName("Location")]
     public sealed class MapLocation {
         public double Latitude;

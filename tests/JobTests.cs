@@ -12,34 +12,34 @@ namespace Tests {
     public class JobTests {
         [Fact]
         public void SetTheMapView() {
-            Assert.Equal("{mapTypeId: Microsoft.Maps.MapTypeId.aerial, center: new Location(51.5, 0), labelOverlay: Microsoft.Maps.LabelOverlay.visible}",
+            Assert.Equal("{mapTypeId: Microsoft.Maps.MapTypeId.aerial, center: new Microsoft.Maps.Location(51.5, 0), labelOverlay: Microsoft.Maps.LabelOverlay.visible}",
                 Script.Of(() => new MapViewOptions { MapType = MapType.Aerial, Center = new MapLocation(51.5, 0), LabelOverlay = MapLabelOverlay.Visible }));
         }
 
         [Fact]
         public void Locations() {
-            Assert.Equal("Location.areEqual(new Location(1, Location.normalizeLongitude(190)).clone(), Location.parseLatLong(\"1,-170\"))",
+            Assert.Equal("Microsoft.Maps.Location.areEqual(new Microsoft.Maps.Location(1, Microsoft.Maps.Location.normalizeLongitude(190)).clone(), Microsoft.Maps.Location.parseLatLong(\"1,-170\"))",
                 Script.Of(() => MapLocation.AreEqual(new MapLocation(1, MapLocation.NormalizeLongitude(190)).Clone(), MapLocation.ParseLatLong("1,-170"))));
         }
 
         [Fact]
         public void GeocodeAPlace() {
             Assert.Equal("{where: \"London\", count: 1, userData: \"51.5,0\", callback: function(result, userData) { result.results[0].location.clone(); }, "
-                + "errorCallback: function(options) { Location.parseLatLong(options.userData); }}",
+                + "errorCallback: function(options) { Microsoft.Maps.Location.parseLatLong(options.userData); }}",
                 Script.Of(() => new GeocodeRequestOptions { Where = "London", Number = 1, UserData = "51.5,0",
                     Callback = (result, userData) => result.Results[0].Location.Clone(), ErrorCallback = options => MapLocation.ParseLatLong((string)options.UserData) }));
         }
 
         [Fact]
         public void ReverseGeocodeALocation() {
-            Assert.Equal("{location: new Location(51.5, 0), includeEntityTypes: [\"Address\"], callback: function(place, userData) { place.location.clone(); }}",
+            Assert.Equal("{location: new Microsoft.Maps.Location(51.5, 0), includeEntityTypes: [\"Address\"], callback: function(place, userData) { place.location.clone(); }}",
                 Script.Of(() => new ReverseGeocodeRequestOptions { Location = new MapLocation(51.5, 0), IncludeEntityTypes = new List<string> { "Address" },
                     Callback = (place, userData) => place.Location.Clone() }));
         }
 
         [Fact]
         public void LoadAModule() {
-            Assert.Equal("{credentials: \"credentials\", callback: function() { Location.normalizeLongitude(0); }}",
+            Assert.Equal("{credentials: \"credentials\", callback: function() { Microsoft.Maps.Location.normalizeLongitude(0); }}",
                 Script.Of(() => new MapModuleOptions { Credentials = "credentials", Callback = () => MapLocation.NormalizeLongitude(0) }));
         }
 
@@ -65,8 +65,8 @@ namespace Tests {
 
         [Fact]
         public void MapEvents() {
-            Assert.Equal("[function(e) { Location.areEqual(e.location, new Location(e.getX(), 0)); }, function(e) { {mapTypeId: e.newMapTypeId}; }, "
-                + "function(e) { Location.parseLatLong(e.sender.metadata); }, function(e) { Location.parseLatLong(e.primitive.metadata); }]",
+            Assert.Equal("[function(e) { Microsoft.Maps.Location.areEqual(e.location, new Microsoft.Maps.Location(e.getX(), 0)); }, function(e) { {mapTypeId: e.newMapTypeId}; }, "
+                + "function(e) { Microsoft.Maps.Location.parseLatLong(e.sender.metadata); }, function(e) { Microsoft.Maps.Location.parseLatLong(e.primitive.metadata); }]",
                 Script.Of(() => new object[] { (MapMouseEventHandler)(e => MapLocation.AreEqual(e.Location, new MapLocation(e.GetX(), 0))),
                     (MapTypeEventHandler)(e => new MapViewOptions { MapType = e.NewMapTypeId }),
                     (IPrimitiveChangedEventHandler)(e => MapLocation.ParseLatLong((string)e.sender.MetaData)),
@@ -75,7 +75,7 @@ namespace Tests {
 
         [Fact]
         public void InfoboxActions() {
-            Assert.Equal("{label: \"Close\", eventHandler: function() { Location.normalizeLongitude(0); }}",
+            Assert.Equal("{label: \"Close\", eventHandler: function() { Microsoft.Maps.Location.normalizeLongitude(0); }}",
                 Script.Of(() => new MapInfoBoxAction { Label = "Close", EventHandler = () => MapLocation.NormalizeLongitude(0) }));
         }
 
